@@ -24,13 +24,13 @@ namespace DrateZa
         /// Holds the article to open (strArticleLink, read in Load) and the rating set by the rank
         /// buttons (iRank).
         /// </summary>
-        MainWindow.ArticleInfo m_structArticleLink;
+        ArticleInfo m_structArticleLink;
 
         /// <summary>
         /// Takes the article to show. Navigation waits until Load, after the layout and label text
         /// have been set.
         /// </summary>
-        public frmShowWebPage(MainWindow.ArticleInfo structArticleLink)
+        public frmShowWebPage(ArticleInfo structArticleLink)
         {
             InitializeComponent();
             // This must run after InitializeComponent, because that is where BackgroundImage is
