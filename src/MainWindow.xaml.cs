@@ -323,7 +323,7 @@ namespace DrateZa
         {
             try
             {
-                string connectionString = "SERVER=feedback-db.example;DATABASE=nbsw_WeCare;UID=YOUR_DB_USER;PASSWORD=YOUR_DB_PASSWORD;";
+                string connectionString = System.Configuration.ConfigurationManager.ConnectionStrings["Feedback"].ConnectionString;
                 MySqlConnection connection = new MySqlConnection(connectionString);
                 connection.Open();
 
@@ -359,6 +359,8 @@ namespace DrateZa
             {
                 if (m_bSearching)
                 {
+                    SearchPELRAVEL();
+
                     //Search depends on search engine option
                     if (m_iSearchEngineID == 1)
                     {

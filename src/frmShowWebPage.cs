@@ -3,6 +3,8 @@ using System.Windows.Forms;
 using System.Runtime.InteropServices;
 using System.Web;
 using System.Drawing;
+using System.Configuration;
+using MySql.Data.MySqlClient;
 
 namespace DrateZa
 {
@@ -661,10 +663,45 @@ namespace DrateZa
 
         private void picSend_Click(object sender, EventArgs e)
         {
+            SendFeedback();
+
             // MessageBox.Show is modal, so the picture is reset only after the user closes the
             // box.
             MessageBox.Show(GetThanksString(), "PELRAVEL Troubleshooting", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             picSend.Image = Properties.Resources.letter;
+        }
+
+        /// <summary>
+        /// Stores the article and its rating as one row of tbFeedback, where MainWindow.SearchPELRAVEL
+        /// finds it for later searches of the keyword in the same UI language.
+        /// </summary>
+        private void SendFeedback()
+        {
+            try
+            {
+                string connectionString = ConfigurationManager.ConnectionStrings["Feedback"].ConnectionString;
+                MySqlConnection connection = new MySqlConnection(connectionString);
+                connection.Open();
+
+                MySqlCommand myCommand = connection.CreateCommand();
+                myCommand.CommandText = "insert into tbFeedback (Keyword,ArticleLink,SearchEngineID,Title,IP,`Rank`,`LocalTime`,UTCTime,CountryID,LanguageID) "
+                                      + "values (@Keyword,@ArticleLink,@SearchEngineID,@Title,@IP,@Rank,@LocalTime,@UTCTime,@CountryID,@LanguageID)";
+                myCommand.Parameters.AddWithValue("@Keyword", m_structArticleLink.strKeyword);
+                myCommand.Parameters.AddWithValue("@ArticleLink", m_structArticleLink.strArticleLink);
+                myCommand.Parameters.AddWithValue("@SearchEngineID", m_structArticleLink.iSearchEngineID);
+                myCommand.Parameters.AddWithValue("@Title", m_structArticleLink.strTitle);
+                myCommand.Parameters.AddWithValue("@IP", m_structArticleLink.strIP);
+                myCommand.Parameters.AddWithValue("@Rank", m_structArticleLink.iRank);
+                myCommand.Parameters.AddWithValue("@LocalTime", m_structArticleLink.strLocalTime);
+                myCommand.Parameters.AddWithValue("@UTCTime", m_structArticleLink.strUTCTime);
+                myCommand.Parameters.AddWithValue("@CountryID", m_structArticleLink.strCountryID);
+                myCommand.Parameters.AddWithValue("@LanguageID", m_structArticleLink.strLCID);
+                myCommand.ExecuteNonQuery();
+                connection.Close();
+            }
+            catch (Exception)
+            {
+            }
         }
     }
 }

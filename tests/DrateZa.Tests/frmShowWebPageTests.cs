@@ -7,6 +7,9 @@ using System.Windows.Forms;
 using DrateZa.Properties;
 using Xunit;
 
+// Mono's Windows Forms crashes when two test classes drive forms on two threads at once.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace DrateZa.Tests
 {
     /// <summary>
