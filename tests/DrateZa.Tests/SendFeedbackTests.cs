@@ -1,7 +1,5 @@
 using System;
 using System.Configuration;
-using System.Globalization;
-using System.Threading;
 using DrateZa.Properties;
 using MySql.Data.MySqlClient;
 using Xunit;
@@ -16,19 +14,9 @@ namespace DrateZa.Tests
         [Fact]
         public void SendStoresTheRatedArticleInTbFeedback()
         {
-            Thread.CurrentThread.CurrentUICulture = new CultureInfo("de-DE");
             string strKeyword = "printer offline " + Guid.NewGuid().ToString("N");
-            ArticleInfo structArticleInfo = new ArticleInfo();
-            structArticleInfo.strKeyword = strKeyword;
-            structArticleInfo.strArticleLink = "http://localhost/printer-offline";
-            structArticleInfo.iSearchEngineID = 1;
-            structArticleInfo.strTitle = "Printer shows %27offline%27";
-            structArticleInfo.strLCID = "1031";
-            structArticleInfo.iRank = 1;
-
-            using (frmShowWebPage form = new frmShowWebPage(structArticleInfo))
+            using (frmShowWebPage form = frmShowWebPageTests.Open("de-DE", strKeyword))
             {
-                form.Show();
                 frmShowWebPageTests.ClickRank(form, 4);
                 Assert.Equal(Resources.THANKS_GERMAN, frmShowWebPageTests.ClickSend(form));
             }

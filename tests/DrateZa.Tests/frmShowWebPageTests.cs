@@ -17,7 +17,7 @@ namespace DrateZa.Tests
     /// </summary>
     public class frmShowWebPageTests
     {
-        static frmShowWebPage Open(string strCulture, string strKeyword)
+        internal static frmShowWebPage Open(string strCulture, string strKeyword)
         {
             Thread.CurrentThread.CurrentUICulture = new CultureInfo(strCulture);
             ArticleInfo structArticleInfo = new ArticleInfo();
