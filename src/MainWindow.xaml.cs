@@ -715,7 +715,7 @@ namespace DrateZa
             //pattern: ... ><b>title</b></a>
             iTitleStart = strLinkTag.IndexOf(">") + 1;
             iTitleEnd = strLinkTag.ToLower().LastIndexOf("</a>");
-            strURL = strLinkTag.Substring(iURLStart, iURLEnd - iURLStart - 1);
+            strURL = strLinkTag.Substring(iURLStart, iURLEnd - iURLStart);
             //Html Decode
             strURL = System.Web.HttpUtility.HtmlDecode(strURL);
             strTitle = strLinkTag.Substring(iTitleStart, iTitleEnd - iTitleStart);
