@@ -413,7 +413,7 @@ namespace DrateZa
                             dispStatus = dispOp.Wait(TimeSpan.FromMilliseconds(1000));
                             if (dispStatus == DispatcherOperationStatus.Aborted)
                             {
-                                ShowSearchResult(this.lstLink);
+                                break;
                             }
                         }
                     };
@@ -429,6 +429,10 @@ namespace DrateZa
 
         private void Rectangle_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
+            if (m_bSearching == true)
+            {
+                return;
+            }
             StartToSearch();
         }
 
@@ -525,7 +529,7 @@ namespace DrateZa
             {
                 strGoogleSearchString += "hl=" + m_strLCIDName + "&";
             }
-            strGoogleSearchString += "q=PELRAVEL+" + strKeyword + "&num=50";
+            strGoogleSearchString += "q=PELRAVEL+" + HttpUtility.UrlEncode(strKeyword) + "&num=50";
             return strGoogleSearchString;
         }
 
@@ -533,7 +537,7 @@ namespace DrateZa
         {
             string strSearchString = "http://api.bing.net/xml.aspx?AppId="
                                     + m_strAPPID + "&Query=PELRAVEL+"
-                                    + m_strKeyword
+                                    + HttpUtility.UrlEncode(strKeyword)
                                     + "&Version=2.2&Sources=WEB+SPELL&Web.Count=50";
 
             return strSearchString;
@@ -552,7 +556,10 @@ namespace DrateZa
 
             HttpWebResponse httpWResponse = (HttpWebResponse)httpWebRequest.GetResponse();
             XmlDocument xmlDocument = new XmlDocument();
-            xmlDocument.Load(httpWResponse.GetResponseStream());
+            using (httpWResponse)
+            {
+                xmlDocument.Load(httpWResponse.GetResponseStream());
+            }
 
             XmlNodeList xnl = xmlDocument.GetElementsByTagName("SearchResponse")[0].ChildNodes[1].ChildNodes[2].ChildNodes;
             foreach (XmlNode xn in xnl)
@@ -883,6 +890,11 @@ namespace DrateZa
                     //Search Actions
                     StartToSearch();
                 }
+            }
+            else if (bFirstClick == true)
+            {
+                //Typing into the box clears the hint text, as the first click does
+                InputTextBox_GotMouseCapture(sender, null);
             }
         }
 
