@@ -26,13 +26,13 @@ namespace DrateZa
         /// Holds the article to open (strArticleLink, read in Load) and the rating set by the rank
         /// buttons (iRank).
         /// </summary>
-        ArticleInfo m_structArticleLink;
+        ArticleInfo m_structArticleInfo;
 
         /// <summary>
         /// Takes the article to show. Navigation waits until Load, after the layout and label text
         /// have been set.
         /// </summary>
-        public frmShowWebPage(ArticleInfo structArticleLink)
+        public frmShowWebPage(ArticleInfo structArticleInfo)
         {
             InitializeComponent();
             // This must run after InitializeComponent, because that is where BackgroundImage is
@@ -41,7 +41,7 @@ namespace DrateZa
             // outline and the transparent pixels would not line up.
             this.Region = CustomShapedFormRegion.BitmapToRegion.
                 getRegionFast((Bitmap)this.BackgroundImage, Color.FromArgb(106, 184, 44), 0);
-            m_structArticleLink = structArticleLink;
+            m_structArticleInfo = structArticleInfo;
         }
 
         /// <summary>
@@ -117,23 +117,23 @@ namespace DrateZa
             {
                 case 1:
                     rdoRank1.BackgroundImage = Properties.Resources.rank1_check;
-                    m_structArticleLink.iRank = 1;
+                    m_structArticleInfo.iRank = 1;
                     break;
                 case 2:
                     rdoRank2.BackgroundImage = Properties.Resources.rank2_check;
-                    m_structArticleLink.iRank = 2;
+                    m_structArticleInfo.iRank = 2;
                     break;
                 case 3:
                     rdoRank3.BackgroundImage = Properties.Resources.rank3_check;
-                    m_structArticleLink.iRank = 3;
+                    m_structArticleInfo.iRank = 3;
                     break;
                 case 4:
                     rdoRank4.BackgroundImage = Properties.Resources.rank4_check;
-                    m_structArticleLink.iRank = 4;
+                    m_structArticleInfo.iRank = 4;
                     break;
                 case 5:
                     rdoRank5.BackgroundImage = Properties.Resources.rank5_check;
-                    m_structArticleLink.iRank = 5;
+                    m_structArticleInfo.iRank = 5;
                     break;
                 default:
                     break;
@@ -658,7 +658,7 @@ namespace DrateZa
             this.rdoRank5.Click += new System.EventHandler(this.RadioRank_ClickHandler);
             // This navigation replaces the Url assigned in InitializeComponent with the article's
             // address. Script error dialogs from the page are suppressed by the designer setting.
-            wbPage.Navigate(m_structArticleLink.strArticleLink);
+            wbPage.Navigate(m_structArticleInfo.strArticleLink);
         }
 
         private void picSend_Click(object sender, EventArgs e)
@@ -686,16 +686,16 @@ namespace DrateZa
                 MySqlCommand myCommand = connection.CreateCommand();
                 myCommand.CommandText = "insert into tbFeedback (Keyword,ArticleLink,SearchEngineID,Title,IP,`Rank`,`LocalTime`,UTCTime,CountryID,LanguageID) "
                                       + "values (@Keyword,@ArticleLink,@SearchEngineID,@Title,@IP,@Rank,@LocalTime,@UTCTime,@CountryID,@LanguageID)";
-                myCommand.Parameters.AddWithValue("@Keyword", m_structArticleLink.strKeyword);
-                myCommand.Parameters.AddWithValue("@ArticleLink", m_structArticleLink.strArticleLink);
-                myCommand.Parameters.AddWithValue("@SearchEngineID", m_structArticleLink.iSearchEngineID);
-                myCommand.Parameters.AddWithValue("@Title", m_structArticleLink.strTitle);
-                myCommand.Parameters.AddWithValue("@IP", m_structArticleLink.strIP);
-                myCommand.Parameters.AddWithValue("@Rank", m_structArticleLink.iRank);
-                myCommand.Parameters.AddWithValue("@LocalTime", m_structArticleLink.strLocalTime);
-                myCommand.Parameters.AddWithValue("@UTCTime", m_structArticleLink.strUTCTime);
-                myCommand.Parameters.AddWithValue("@CountryID", m_structArticleLink.strCountryID);
-                myCommand.Parameters.AddWithValue("@LanguageID", m_structArticleLink.strLCID);
+                myCommand.Parameters.AddWithValue("@Keyword", m_structArticleInfo.strKeyword);
+                myCommand.Parameters.AddWithValue("@ArticleLink", m_structArticleInfo.strArticleLink);
+                myCommand.Parameters.AddWithValue("@SearchEngineID", m_structArticleInfo.iSearchEngineID);
+                myCommand.Parameters.AddWithValue("@Title", m_structArticleInfo.strTitle);
+                myCommand.Parameters.AddWithValue("@IP", m_structArticleInfo.strIP);
+                myCommand.Parameters.AddWithValue("@Rank", m_structArticleInfo.iRank);
+                myCommand.Parameters.AddWithValue("@LocalTime", m_structArticleInfo.strLocalTime);
+                myCommand.Parameters.AddWithValue("@UTCTime", m_structArticleInfo.strUTCTime);
+                myCommand.Parameters.AddWithValue("@CountryID", m_structArticleInfo.strCountryID);
+                myCommand.Parameters.AddWithValue("@LanguageID", m_structArticleInfo.strLCID);
                 myCommand.ExecuteNonQuery();
                 connection.Close();
             }

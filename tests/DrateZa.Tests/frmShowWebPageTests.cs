@@ -89,12 +89,12 @@ namespace DrateZa.Tests
                 ClickRank(form, 4);
                 Assert.True(Shows(Get<RadioButton>(form, "rdoRank4").BackgroundImage, Resources.rank4_check));
                 Assert.True(Shows(Get<RadioButton>(form, "rdoRank1").BackgroundImage, Resources.rank1_normal));
-                Assert.Equal(4, Get<ArticleInfo>(form, "m_structArticleLink").iRank);
+                Assert.Equal(4, Get<ArticleInfo>(form, "m_structArticleInfo").iRank);
 
                 ClickRank(form, 2);
                 Assert.True(Shows(Get<RadioButton>(form, "rdoRank2").BackgroundImage, Resources.rank2_check));
                 Assert.True(Shows(Get<RadioButton>(form, "rdoRank4").BackgroundImage, Resources.rank4_normal));
-                Assert.Equal(2, Get<ArticleInfo>(form, "m_structArticleLink").iRank);
+                Assert.Equal(2, Get<ArticleInfo>(form, "m_structArticleInfo").iRank);
             }
         }
 
