@@ -35,12 +35,11 @@ namespace DrateZa
         public frmShowWebPage(ArticleInfo structArticleInfo)
         {
             InitializeComponent();
-            // This must run after InitializeComponent, because that is where BackgroundImage is
-            // assigned; before it the cast would give null. The key color must stay equal to the
-            // TransparencyKey set in the designer (106, 184, 44). Otherwise the clipped window
-            // outline and the transparent pixels would not line up.
+            // This must run after InitializeComponent, because that is where BackgroundImage and
+            // TransparencyKey are assigned; before it the cast would give null. Keying on the
+            // TransparencyKey keeps the clipped window outline and the transparent pixels in line.
             this.Region = CustomShapedFormRegion.BitmapToRegion.
-                getRegionFast((Bitmap)this.BackgroundImage, Color.FromArgb(106, 184, 44), 0);
+                getRegionFast((Bitmap)this.BackgroundImage, this.TransparencyKey, 0);
             m_structArticleInfo = structArticleInfo;
         }
 
