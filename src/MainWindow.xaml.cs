@@ -552,7 +552,7 @@ namespace DrateZa
             httpWebRequest.Proxy = proxy;
             httpWebRequest.Method = "GET";
             httpWebRequest.UserAgent = "Mozilla/4.0 (compatible; MSIE 7.0; Windows NT 6.0; SLCC1; .NET CLR 2.0.50727; .NET CLR 3.0.04506; .NET CLR 1.1.4322; InfoPath.2; .NET CLR 3.5.21022)";
-            httpWebRequest.Timeout = -1;
+            httpWebRequest.Timeout = Timeout.Infinite;
 
             HttpWebResponse httpWResponse = (HttpWebResponse)httpWebRequest.GetResponse();
             XmlDocument xmlDocument = new XmlDocument();
@@ -739,7 +739,7 @@ namespace DrateZa
             httpWebRequest.Proxy = proxy;
             httpWebRequest.Method = "GET";
             httpWebRequest.UserAgent = "Mozilla/4.0 (compatible; MSIE 7.0; Windows NT 6.0; SLCC1; .NET CLR 2.0.50727; .NET CLR 3.0.04506; .NET CLR 1.1.4322; InfoPath.2; .NET CLR 3.5.21022)";
-            httpWebRequest.Timeout = -1;
+            httpWebRequest.Timeout = Timeout.Infinite;
 
             HttpWebResponse httpWResponse = (HttpWebResponse)httpWebRequest.GetResponse();
 
@@ -905,8 +905,8 @@ namespace DrateZa
             if (e.Key == Key.F1)
             {
                 string strVersion = "Version :";
-                System.Reflection.Assembly asbCurrnetApp = System.Reflection.Assembly.GetExecutingAssembly();
-                Version exeVersion = asbCurrnetApp.GetName().Version;
+                System.Reflection.Assembly asbCurrentApp = System.Reflection.Assembly.GetExecutingAssembly();
+                Version exeVersion = asbCurrentApp.GetName().Version;
                 strVersion += exeVersion.ToString();
                 MessageBox.Show(strVersion);
                 e.Handled = true;
